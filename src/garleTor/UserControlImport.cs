@@ -14,6 +14,19 @@ namespace garleTor {
     private void buttonExcel_Click(object sender, EventArgs e) { ImportToExcel(); }
     private void buttonSaveAs_Click(object sender, EventArgs e) { SaveFile(); }
 
+    // Lists the fields as "NAME (TYPE LENGTH)", all checked, and describes them on the info tab.
+    public void SetFields(List<ERP.Field> fields) {
+      checkedListBoxColumns.BeginUpdate();
+      checkedListBoxColumns.Items.Clear();
+      StringBuilder info = new StringBuilder();
+      foreach (ERP.Field fld in fields) {
+        checkedListBoxColumns.Items.Add(fld.Fieldname + " (" + fld.DataType + " " + fld.Length + ")", true);
+        info.AppendLine(fld.Fieldname.PadRight(12) + fld.DataType.PadRight(3) + fld.Length);
+      }
+      checkedListBoxColumns.EndUpdate();
+      textBoxInfo.Text = info.ToString();
+    }
+
     public void ImportToExcel() {
       ERP ERP = Globals.Ribbons.Ribbon.CreateERP();
       if (ERP == null) return;
