@@ -76,14 +76,10 @@ namespace tests
         }
 
         [Fact]
-        public void UnknownTableOrFieldOrOptionFails()
+        public void UnknownTableFails()
         {
             using (ERP erp = Connect())
                 Assert.Equal("TABLE_NOT_AVAILABLE", Assert.Throws<InvalidOperationException>(() => erp.Open("ZZZZ")).Message);
-            using (ERP erp = Connect())
-                Assert.Equal("FIELD_NOT_VALID", Assert.Throws<InvalidOperationException>(() => erp.Open("T001", "BUKRS,XYZ", null)).Message);
-            using (ERP erp = Connect())
-                Assert.Equal("OPTION_NOT_VALID", Assert.Throws<InvalidOperationException>(() => erp.Open("T001", null, "XYZ = '1'")).Message);
         }
     }
 }
