@@ -80,7 +80,7 @@ namespace SAP.Middleware.Connector
 
     public class RfcRepository
     {
-        private static readonly Dictionary<string, string[]> Structures = new Dictionary<string, string[]>
+        internal static readonly Dictionary<string, string[]> Structures = new Dictionary<string, string[]>
         {
             { "RFC_DB_OPT", new[] { "TEXT" } },
             { "RFC_DB_FLD", new[] { "FIELDNAME", "TYPE", "LENGTH" } },
@@ -190,7 +190,7 @@ namespace SAP.Middleware.Connector
             {
                 foreach (DataColumn column in table.Columns)
                 {
-                    IRfcStructure row = new RfcStructure("FIELDNAME", "TYPE", "LENGTH");
+                    IRfcStructure row = new RfcStructure(RfcRepository.Structures["RFC_DB_FLD"]);
                     row.SetValue("FIELDNAME", column.ColumnName);
                     _fields.Add(row);
                 }
@@ -218,7 +218,7 @@ namespace SAP.Middleware.Connector
             _data.Clear();
             foreach (DataRow row in chosen)
             {
-                IRfcStructure wa = new RfcStructure("WA");
+                IRfcStructure wa = new RfcStructure(RfcRepository.Structures["TAB512"]);
                 wa.SetValue("WA", string.Join(_parameters.GetString("DELIMITER"), columns.Select(c => ((string)row[c]).PadRight(c.MaxLength))));
                 _data.Add(wa);
             }
