@@ -2,7 +2,8 @@
 // neither of which can be had here. Only the members that ERP.cs calls. The system runs in-process:
 // it answers for this machine only, logs on against users.txt (user TAB password, a line each) and
 // serves Z_RFC_READ_TABLE from the files in tables/ (a first line of "NAME TYPE LENGTH" per field,
-// then the rows, all separated by tabs).
+// then the rows, all separated by tabs). As in SAP, a quoted literal of the where clause has to stand
+// within one OPTIONS row.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -204,6 +205,8 @@ namespace SAP.Middleware.Connector
                 row.SetValue("LENGTH", column.MaxLength);
                 columns.Add(column);
             }
+            if (_options.Any(o => o.GetString("TEXT").Count(ch => ch == '\'') % 2 != 0))
+                throw new InvalidOperationException("OPTION_NOT_VALID");
             HashSet<DataRow> rows;
             try
             {
