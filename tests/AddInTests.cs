@@ -44,7 +44,7 @@ namespace tests
             ((Button)Find(name)).PerformClick();
         }
 
-        // Runs the action and answers the modal dialog it shows; returns the dialog's caption.
+        // Runs the action and answers each modal dialog it shows; returns the last dialog's caption.
         private static string Answering(Action action, Action<Form> answer)
         {
             string caption = null;
@@ -52,8 +52,7 @@ namespace tests
             timer.Tick += (sender, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (dialog == null) return;
-                timer.Stop();
+                if (dialog == null || dialog.Text == caption) return;
                 caption = dialog.Text;
                 answer(dialog);
             };
@@ -126,6 +125,23 @@ namespace tests
             Assert.Equal(6, lines.Length);
             Assert.Equal("\"BUKRS\";\"BUTXT\";\"ORT01\";\"LAND1\";\"WAERS\"", lines[0]);
             Assert.Equal("\"2000\";\"Muster 'Nord' GmbH\";\"Hamburg\";\"DE\";\"EUR\"", lines[2]);
+        }
+
+        [Fact]
+        public void AFailedSaveShowsItsErrorAndLeavesTheActiveSheet()
+        {
+            Excel.Worksheet sheet = excel.ActiveSheet;
+            sheet.Cells[2, 1].Value = "1000";
+            Find("comboBoxTable").Text = "ZZZZ";
+            string file = Path.Combine(Path.GetTempPath(), "T001-" + Guid.NewGuid() + ".csv");
+            Assert.Equal("ERP Fehler", Answering(() => Click("buttonSaveAs"), dialog =>
+            {
+                if (dialog.Text == "ERP Fehler") { dialog.Close(); return; }
+                dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            }));
+            Assert.Equal("1000", sheet.Cells[2, 1].Value);
+            Assert.False(File.Exists(file));
         }
 
         [Fact]

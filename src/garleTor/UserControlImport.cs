@@ -127,14 +127,12 @@ namespace garleTor {
             sw.Write("\"" + erpRow[i].ToString().Replace('"', '\'') + "\"" + (i + 1 != myfields.Count ? ";" : ""));
           }
           sw.WriteLine();
-          ProgressForm.Continue(++z);
+          if (ProgressForm.Continue(++z)) break;
         }
 
       }
       catch (Exception ex) {
-        Microsoft.Office.Interop.Excel.Worksheet sheet = Globals.ThisAddIn.Application.ActiveSheet;
-        sheet.Cells[2, 1] = ex.Message;
-        sheet.Cells[2, 1].Interior.Color = ColorTranslator.ToOle(Color.FromArgb(255, 0, 0));
+        MessageBox.Show(ex.Message, "ERP Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
       finally {
         ERP.Close();

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 
 namespace belveRia.ERP
@@ -222,10 +223,9 @@ namespace belveRia.ERP
             IRfcTable options = rfmRead.GetTable("OPTIONS");
             if(!String.IsNullOrEmpty(_filter))
             {
-                // The filter is split on every single space, and each word becomes its own OPTIONS
-                // row padded to 72 characters. This keeps each row within the row width, but a
-                // quoted literal containing spaces ends up spread over several rows.
-                foreach (string s in _filter.Split(' '))
+                // The filter is split on each space outside quoted literals, and each part becomes its
+                // own OPTIONS row padded to 72 characters, so a literal containing spaces stays in one row.
+                foreach (string s in Regex.Split(_filter, " (?=(?:[^']*'[^']*')*[^']*$)"))
                 {
                     IRfcStructure row = repository.GetStructureMetadata("RFC_DB_OPT").CreateStructure();
                     row.SetValue("TEXT", s.PadRight(72));
