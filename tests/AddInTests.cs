@@ -62,6 +62,13 @@ namespace tests
             return caption;
         }
 
+        // Enters the file name in the save dialog and saves.
+        private static void SaveAs(Form dialog, string file)
+        {
+            dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+        }
+
         private static string Row(Excel.Worksheet sheet, int row, int columns)
         {
             return string.Join("|", Enumerable.Range(1, columns).Select(c => sheet.Cells[row, c].Value));
@@ -115,11 +122,7 @@ namespace tests
         public void SavesTheTableAsCsv()
         {
             string file = Path.Combine(Path.GetTempPath(), "T001-" + Guid.NewGuid() + ".csv");
-            Answering(() => Click("buttonSaveAs"), dialog =>
-            {
-                dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-            });
+            Answering(() => Click("buttonSaveAs"), dialog => SaveAs(dialog, file));
             string[] lines = File.ReadAllLines(file);
             File.Delete(file);
             Assert.Equal(6, lines.Length);
@@ -133,12 +136,11 @@ namespace tests
             Excel.Worksheet sheet = excel.ActiveSheet;
             sheet.Cells[2, 1].Value = "1000";
             Find("comboBoxTable").Text = "ZZZZ";
-            string file = Path.Combine(Path.GetTempPath(), "T001-" + Guid.NewGuid() + ".csv");
+            string file = Path.Combine(Path.GetTempPath(), "ZZZZ-" + Guid.NewGuid() + ".csv");
             Assert.Equal("ERP Fehler", Answering(() => Click("buttonSaveAs"), dialog =>
             {
-                if (dialog.Text == "ERP Fehler") { dialog.Close(); return; }
-                dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                if (dialog.Text == "ERP Fehler") dialog.Close();
+                else SaveAs(dialog, file);
             }));
             Assert.Equal("1000", sheet.Cells[2, 1].Value);
             Assert.False(File.Exists(file));
