@@ -282,17 +282,11 @@ namespace belveRia.ERP
                 string[] allValues = content.Split(new string[] { "\0" }, StringSplitOptions.None);
                 for (int i = 0; i < allValues.GetLength(0); i++)
                 {
-                    object value = allValues[i];
-                    // Every entry comes from string.Split, so this check always succeeds and every
-                    // value gets trimmed of the padding that fixed-width columns carry.
-                    if (value.GetType() == typeof(string))
-                    {
-                        allValues[i] = ((string)value).Trim();
-                    }
+                    // Each value is trimmed of the padding that fixed-width columns carry.
+                    allValues[i] = allValues[i].Trim();
                 }
                 yield return allValues;
             }
-            yield break;
         }
     }
 }
