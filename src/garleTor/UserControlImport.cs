@@ -61,7 +61,7 @@ namespace garleTor {
         var xlRange = sheet.Range[sheet.Cells[1,1], sheet.Cells[1, myfields.Count]];
         xlRange.Font.FontStyle = "Bold";
         xlRange.Borders.LineStyle = XlLineStyle.xlContinuous;
-        xlRange.Interior.Color = ColorTranslator.ToOle(Color.FromArgb(192, 192, 192));
+        xlRange.Interior.Color = ColorTranslator.ToOle(Color.Silver);
 
         foreach (ERP.Field fld in myfields) sheet.Cells[1, ++i].Value = fld.Fieldname;
         int c = 1;
@@ -78,7 +78,7 @@ namespace garleTor {
       catch (Exception ex) {
         // Errors are written to A2 in red, below the header row.
         sheet.Cells[2, 1] = ex.Message; 
-        sheet.Cells[2, 1].Interior.Color = ColorTranslator.ToOle(Color.FromArgb(255, 0, 0));
+        sheet.Cells[2, 1].Interior.Color = ColorTranslator.ToOle(Color.Red);
       }
       finally {
         ERP.Close();  
