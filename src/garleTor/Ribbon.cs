@@ -36,19 +36,19 @@ namespace garleTor {
     }
 
     private void buttonTestConnection_Click(object sender, EventArgs e) {
-      RunERP(ERP => {
-        ERP.Open();
-        ERP.TestConnection();
+      RunERP(erp => {
+        erp.Open();
+        erp.TestConnection();
         MessageBox.Show("Verbindung erfolgreich.", "ERP Verbindung");
       });
     }
 
     // Lists the system's tables from its table directory DD02T as "NAME (text)".
     private void comboBoxTable_DropDown(object sender, EventArgs e) {
-      RunERP(ERP => {
-        ERP.Open("DD02T", "TABNAME,DDTEXT", null);
+      RunERP(erp => {
+        erp.Open("DD02T", "TABNAME,DDTEXT", null);
         comboBoxTable.Items.Clear();
-        foreach (object[] row in ERP.Rows()) comboBoxTable.Items.Add(row[0] + " (" + row[1] + ")");
+        foreach (object[] row in erp.Rows()) comboBoxTable.Items.Add(row[0] + " (" + row[1] + ")");
       });
     }
 
@@ -62,19 +62,19 @@ namespace garleTor {
 
     // Reads the table's fields with a single row and hands them to the task pane.
     private void ReadFields(string table) {
-      RunERP(ERP => {
-        ERP.RowCount = 1;
-        Globals.ThisAddIn.TaskPane.SetFields(ERP.Open(table.Split(new string[] { " (" }, StringSplitOptions.None)[0].Trim(), null, null));
+      RunERP(erp => {
+        erp.RowCount = 1;
+        Globals.ThisAddIn.TaskPane.SetFields(erp.Open(table.Split(new string[] { " (" }, StringSplitOptions.None)[0].Trim(), null, null));
       });
     }
 
     // Runs the action on a new connection, shows its error and closes the connection.
     private void RunERP(Action<ERP> action) {
-      ERP ERP = CreateERP();
-      if (ERP == null) return;
-      try { action(ERP); }
+      ERP erp = CreateERP();
+      if (erp == null) return;
+      try { action(erp); }
       catch (Exception ex) { MessageBox.Show(ex.Message, "ERP Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error); }
-      finally { ERP.Close(); }
+      finally { erp.Close(); }
     }
   }
 }

@@ -28,8 +28,8 @@ namespace garleTor {
     }
 
     public void ImportToExcel() {
-      ERP ERP = Globals.Ribbons.Ribbon.CreateERP();
-      if (ERP == null) return;
+      ERP erp = Globals.Ribbons.Ribbon.CreateERP();
+      if (erp == null) return;
 
       // The combo text has the form "name (description)", and only the part before " (" is the
       // table name, e.g. "T1 (Text)" gives "T1".
@@ -42,8 +42,8 @@ namespace garleTor {
 
       sheet.Cells.Clear();
 
-      ERP.RowCount = (int)numericUpDownRowCount.Value;
-      ERP.RowSkips = (int)numericUpDownRowSkip.Value;
+      erp.RowCount = (int)numericUpDownRowCount.Value;
+      erp.RowSkips = (int)numericUpDownRowSkip.Value;
 
       // Screen updating is off while cells are written. The finally block turns it back on even
       // after an exception.
@@ -52,7 +52,7 @@ namespace garleTor {
       try {
         string fields = getFieldString();
 
-        List<ERP.Field> myfields = ERP.Open(tablename, (string.IsNullOrEmpty(fields) ? null : fields), textBoxFilter.Text);
+        List<ERP.Field> myfields = erp.Open(tablename, (string.IsNullOrEmpty(fields) ? null : fields), textBoxFilter.Text);
         sheet.Cells.Clear();
 
         int i = 0;
@@ -66,7 +66,7 @@ namespace garleTor {
         foreach (ERP.Field fld in myfields) sheet.Cells[1, ++i].Value = fld.Fieldname;
         int c = 1;
         int row = 2;
-        foreach (object[] erpRow in ERP.Rows()) {
+        foreach (object[] erpRow in erp.Rows()) {
           for (i = 0; i < erpRow.GetLength(0); i++)
             sheet.Cells[row, c++].Value = erpRow[i];
           c = 1; row++;
@@ -81,7 +81,7 @@ namespace garleTor {
         sheet.Cells[2, 1].Interior.Color = ColorTranslator.ToOle(Color.Red);
       }
       finally {
-        ERP.Close();  
+        erp.Close();  
         ProgressForm.Stop();
         Globals.ThisAddIn.Application.ScreenUpdating = true;
         Globals.Ribbons.Ribbon.SaveSettings();
@@ -94,21 +94,21 @@ namespace garleTor {
       saveFileDialog.FileName = Globals.Ribbons.Ribbon.comboBoxTable.Text.Split(new string[] { " (" }, StringSplitOptions.None)[0].Trim();
       if (saveFileDialog.ShowDialog() != DialogResult.OK) return;
 
-      ERP ERP = Globals.Ribbons.Ribbon.CreateERP();
-      if (ERP == null) return;
+      ERP erp = Globals.Ribbons.Ribbon.CreateERP();
+      if (erp == null) return;
 
       string filename = saveFileDialog.FileName;
       string tablename = Globals.Ribbons.Ribbon.comboBoxTable.Text.Split(new string[] { " (" }, StringSplitOptions.None)[0].Trim();
 
-      ERP.RowCount = (int)numericUpDownRowCount.Value;
-      ERP.RowSkips = (int)numericUpDownRowSkip.Value;
+      erp.RowCount = (int)numericUpDownRowCount.Value;
+      erp.RowSkips = (int)numericUpDownRowSkip.Value;
 
       ProgressForm.Start();
       StreamWriter sw = null;
       try {
         string fields=getFieldString();
 
-        List<ERP.Field> myfields = ERP.Open(tablename, (string.IsNullOrEmpty(fields) ? null : fields), textBoxFilter.Text);
+        List<ERP.Field> myfields = erp.Open(tablename, (string.IsNullOrEmpty(fields) ? null : fields), textBoxFilter.Text);
 
         sw = new StreamWriter(filename, false, Encoding.Default);
 
@@ -121,7 +121,7 @@ namespace garleTor {
         }
         sw.WriteLine();
         int z = 0;
-        foreach (object[] erpRow in ERP.Rows()) {
+        foreach (object[] erpRow in erp.Rows()) {
           i = 0;
           for (; i < erpRow.GetLength(0); i++) {
             sw.Write("\"" + erpRow[i].ToString().Replace('"', '\'') + "\"" + (i + 1 != myfields.Count ? ";" : ""));
@@ -135,7 +135,7 @@ namespace garleTor {
         MessageBox.Show(ex.Message, "ERP Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
       finally {
-        ERP.Close();
+        erp.Close();
         ProgressForm.Stop();
         // Closing in finally flushes whatever rows were written and releases the file.
         if (sw != null) sw.Close();
