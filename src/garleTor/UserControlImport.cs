@@ -122,8 +122,7 @@ namespace garleTor {
         sw.WriteLine();
         int z = 0;
         foreach (object[] erpRow in erp.Rows()) {
-          i = 0;
-          for (; i < erpRow.GetLength(0); i++) {
+          for (i = 0; i < erpRow.GetLength(0); i++) {
             sw.Write("\"" + erpRow[i].ToString().Replace('"', '\'') + "\"" + (i + 1 != myfields.Count ? ";" : ""));
           }
           sw.WriteLine();
